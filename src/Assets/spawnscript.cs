@@ -1,0 +1,41 @@
+using System;
+
+using Boo.Lang;
+using Boo.Lang.Runtime;
+
+using UnityEngine;
+using UnityEngine.UI;
+
+using UnityScript.Lang;
+
+[Serializable]
+public class spawnscript : MonoBehaviour
+{
+	public GameObject enemy;
+
+	public float spawnTime;
+
+	public spawnscript()
+	{
+		spawnTime = 2f;
+	}
+
+	public virtual void Start()
+	{
+		InvokeRepeating("addEnemy", 0f, spawnTime);
+	}
+
+	public virtual void addEnemy()
+	{
+		object component = GetComponent("Renderer");
+		object obj = RuntimeServices.InvokeBinaryOperator("op_Subtraction", transform.position.x, RuntimeServices.InvokeBinaryOperator("op_Division", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(component, "bounds"), "size"), "x"), 2));
+		object obj2 = RuntimeServices.InvokeBinaryOperator("op_Addition", transform.position.x, RuntimeServices.InvokeBinaryOperator("op_Division", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(component, "bounds"), "size"), "x"), 2));
+		float x = RuntimeServices.UnboxSingle(UnityRuntimeServices.Invoke(typeof(UnityEngine.Random), "Range", new object[2]
+		{
+			obj,
+			obj2,
+		}, typeof(MonoBehaviour)));
+		Vector2 val = new Vector2(x, transform.position.y);
+		UnityEngine.Object.Instantiate((UnityEngine.Object)enemy, val, Quaternion.identity);
+	}
+}
