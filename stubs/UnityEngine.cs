@@ -23,6 +23,11 @@ namespace UnityEngine
 		{
 			Engine.live.Remove((GameObject)obj);
 		}
+
+		public static Object FindObjectOfType(Type type)
+		{
+			return Engine.live.SelectMany(g => g.components).FirstOrDefault(type.IsInstanceOfType);
+		}
 	}
 
 	public class GameObject : Object

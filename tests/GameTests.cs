@@ -79,17 +79,19 @@ public class GameTests
 	}
 
 	[Fact]
-	public void DaggerMeetingEnemyDestroysBoth()
+	public void DaggerMeetingEnemyDestroysBothAndScores()
 	{
 		Engine.Frame(0.1f, "space");
 		GameObject dagger = Live("dagger(Clone)").Single(), enemy = Live("enemy(Clone)").Single();
 		enemy.transform.position = dagger.transform.position;
 		Engine.Frame(0.1f);
 		Assert.Empty(Live("dagger(Clone)").Concat(Live("enemy(Clone)")));
+		Assert.Equal("SCORE: 1", Game.score.text);
 		UnityEngine.Object.Instantiate(Game.enemy, new Vector2(0, 0), Quaternion.identity);
 		UnityEngine.Object.Instantiate(Game.enemy, new Vector2(0, 0), Quaternion.identity);
 		Engine.Frame(0.1f);
 		Assert.Equal(2, Live("enemy(Clone)").Count());
+		Assert.Equal("SCORE: 1", Game.score.text);
 	}
 
 	[Fact]

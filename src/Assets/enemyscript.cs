@@ -47,6 +47,7 @@ public class enemyscript : MonoBehaviour
 				obj2 = RuntimeServices.Coerce(obj2, typeof(UnityEngine.Object));
 			}
 			UnityEngine.Object.Destroy((UnityEngine.Object)obj2);
+			((characterscript)UnityEngine.Object.FindObjectOfType(typeof(characterscript))).incScore();
 		}
 	}
 }
