@@ -7,7 +7,7 @@ using UnityEngine.UI;
 
 public static class Game
 {
-	public static GameObject dagger, enemy, character, fighter, spawn, projectile;
+	public static GameObject dagger, enemy, character, projectile;
 	public static Text score;
 
 	public static void Build()
@@ -20,8 +20,8 @@ public static class Game
 		dagger = new GameObject("dagger", new Rigidbody2D(), new Collider2D(), new daggerscript());
 		enemy = new GameObject("enemy", new Rigidbody2D(), new Collider2D(), new enemyscript());
 		character = Place(new GameObject("character", new Rigidbody2D(), new characterscript { bullet = dagger, tScore = score }), 0, -4);
-		fighter = Place(new GameObject("fighter", new Rigidbody2D(), new fighterscript()), 0, -3);
-		spawn = Place(new GameObject("spawn", new Renderer { bounds = new Bounds { size = new Vector3 { x = 8 } } }, new spawnscript { enemy = enemy }), 0, 4);
+		Place(new GameObject("fighter", new Rigidbody2D(), new fighterscript()), 0, -3);
+		Place(new GameObject("spawn", new Renderer { bounds = new Bounds { size = new Vector3 { x = 8 } } }, new spawnscript { enemy = enemy }), 0, 4);
 		projectile = Place(new GameObject("projectile", new Rigidbody2D(), new ProjectileMover()), -7, 0);
 	}
 

@@ -113,7 +113,6 @@ namespace UnityEngine
 	{
 		public float x;
 		public float y;
-		public float z;
 	}
 
 	public struct Quaternion
