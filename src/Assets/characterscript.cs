@@ -38,13 +38,13 @@ public class characterscript : MonoBehaviour
 
 	public virtual void Update()
 	{
-		object component = GetComponent("Rigidbody2D");
-		float num = Input.GetAxis("Horizontal") * (float)speed;
-		object property = UnityRuntimeServices.GetProperty(component, "velocity");
-		RuntimeServices.SetProperty(property, "x", num);
+		object body = GetComponent("Rigidbody2D");
+		float axisSpeed = Input.GetAxis("Horizontal") * (float)speed;
+		object axisVelocity = UnityRuntimeServices.GetProperty(body, "velocity");
+		RuntimeServices.SetProperty(axisVelocity, "x", axisSpeed);
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1]
 		{
-			new UnityRuntimeServices.MemberValueTypeChange(component, "velocity", property),
+			new UnityRuntimeServices.MemberValueTypeChange(body, "velocity", axisVelocity),
 		});
 		if (Input.GetButtonDown("Fire1"))
 		{
@@ -53,11 +53,11 @@ public class characterscript : MonoBehaviour
 		if (Input.GetKey("right"))
 		{
 			int num2 = 10;
-			object property2 = UnityRuntimeServices.GetProperty(component, "velocity");
-			RuntimeServices.SetProperty(property2, "x", num2);
+			object velocity = UnityRuntimeServices.GetProperty(body, "velocity");
+			RuntimeServices.SetProperty(velocity, "x", num2);
 			UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1]
 			{
-				new UnityRuntimeServices.MemberValueTypeChange(component, "velocity", property2),
+				new UnityRuntimeServices.MemberValueTypeChange(body, "velocity", velocity),
 			});
 		}
 		else
@@ -65,21 +65,21 @@ public class characterscript : MonoBehaviour
 			if (Input.GetKey("left"))
 			{
 				int num3 = -10;
-				object property3 = UnityRuntimeServices.GetProperty(component, "velocity");
-				RuntimeServices.SetProperty(property3, "x", num3);
+				object velocity = UnityRuntimeServices.GetProperty(body, "velocity");
+				RuntimeServices.SetProperty(velocity, "x", num3);
 				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1]
 				{
-					new UnityRuntimeServices.MemberValueTypeChange(component, "velocity", property3),
+					new UnityRuntimeServices.MemberValueTypeChange(body, "velocity", velocity),
 				});
 			}
 			else
 			{
 				int num4 = 0;
-				object property4 = UnityRuntimeServices.GetProperty(component, "velocity");
-				RuntimeServices.SetProperty(property4, "x", num4);
+				object velocity = UnityRuntimeServices.GetProperty(body, "velocity");
+				RuntimeServices.SetProperty(velocity, "x", num4);
 				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1]
 				{
-					new UnityRuntimeServices.MemberValueTypeChange(component, "velocity", property4),
+					new UnityRuntimeServices.MemberValueTypeChange(body, "velocity", velocity),
 				});
 			}
 		}

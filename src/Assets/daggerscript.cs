@@ -20,13 +20,13 @@ public class daggerscript : MonoBehaviour
 
 	public virtual void Start()
 	{
-		object component = GetComponent("Rigidbody2D");
+		object body = GetComponent("Rigidbody2D");
 		int num = speed;
-		object property = UnityRuntimeServices.GetProperty(component, "velocity");
-		RuntimeServices.SetProperty(property, "y", num);
+		object velocity = UnityRuntimeServices.GetProperty(body, "velocity");
+		RuntimeServices.SetProperty(velocity, "y", num);
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1]
 		{
-			new UnityRuntimeServices.MemberValueTypeChange(component, "velocity", property),
+			new UnityRuntimeServices.MemberValueTypeChange(body, "velocity", velocity),
 		});
 	}
 

@@ -20,13 +20,13 @@ public class enemyscript : MonoBehaviour
 
 	public virtual void Start()
 	{
-		object component = GetComponent("Rigidbody2D");
+		object body = GetComponent("Rigidbody2D");
 		int num = speed;
-		object property = UnityRuntimeServices.GetProperty(component, "velocity");
-		RuntimeServices.SetProperty(property, "x", num);
+		object velocity = UnityRuntimeServices.GetProperty(body, "velocity");
+		RuntimeServices.SetProperty(velocity, "x", num);
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1]
 		{
-			new UnityRuntimeServices.MemberValueTypeChange(component, "velocity", property),
+			new UnityRuntimeServices.MemberValueTypeChange(body, "velocity", velocity),
 		});
 	}
 
@@ -35,18 +35,18 @@ public class enemyscript : MonoBehaviour
 		UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
 	}
 
-	public virtual void OnTriggerEnter2D(object obj)
+	public virtual void OnTriggerEnter2D(object other)
 	{
-		object property = UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(obj, "gameObject"), "name");
-		if (RuntimeServices.EqualityOperator(property, "dagger(Clone)"))
+		object otherName = UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(other, "gameObject"), "name");
+		if (RuntimeServices.EqualityOperator(otherName, "dagger(Clone)"))
 		{
 			UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
-			object obj2 = UnityRuntimeServices.GetProperty(obj, "gameObject");
-			if (!(obj2 is UnityEngine.Object))
+			object otherObject = UnityRuntimeServices.GetProperty(other, "gameObject");
+			if (!(otherObject is UnityEngine.Object))
 			{
-				obj2 = RuntimeServices.Coerce(obj2, typeof(UnityEngine.Object));
+				otherObject = RuntimeServices.Coerce(otherObject, typeof(UnityEngine.Object));
 			}
-			UnityEngine.Object.Destroy((UnityEngine.Object)obj2);
+			UnityEngine.Object.Destroy((UnityEngine.Object)otherObject);
 			((characterscript)UnityEngine.Object.FindObjectOfType(typeof(characterscript))).incScore();
 		}
 	}

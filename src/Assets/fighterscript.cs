@@ -12,15 +12,15 @@ public class fighterscript : MonoBehaviour
 {
 	public virtual void Update()
 	{
-		object component = GetComponent("Rigidbody2D");
+		object body = GetComponent("Rigidbody2D");
 		if (Input.GetKey("right"))
 		{
 			int num = 10;
-			object property = UnityRuntimeServices.GetProperty(component, "velocity");
-			RuntimeServices.SetProperty(property, "x", num);
+			object velocity = UnityRuntimeServices.GetProperty(body, "velocity");
+			RuntimeServices.SetProperty(velocity, "x", num);
 			UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1]
 			{
-				new UnityRuntimeServices.MemberValueTypeChange(component, "velocity", property),
+				new UnityRuntimeServices.MemberValueTypeChange(body, "velocity", velocity),
 			});
 		}
 		else
@@ -28,21 +28,21 @@ public class fighterscript : MonoBehaviour
 			if (Input.GetKey("left"))
 			{
 				int num2 = -10;
-				object property2 = UnityRuntimeServices.GetProperty(component, "velocity");
-				RuntimeServices.SetProperty(property2, "x", num2);
+				object velocity = UnityRuntimeServices.GetProperty(body, "velocity");
+				RuntimeServices.SetProperty(velocity, "x", num2);
 				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1]
 				{
-					new UnityRuntimeServices.MemberValueTypeChange(component, "velocity", property2),
+					new UnityRuntimeServices.MemberValueTypeChange(body, "velocity", velocity),
 				});
 			}
 			else
 			{
 				int num3 = 0;
-				object property3 = UnityRuntimeServices.GetProperty(component, "velocity");
-				RuntimeServices.SetProperty(property3, "x", num3);
+				object velocity = UnityRuntimeServices.GetProperty(body, "velocity");
+				RuntimeServices.SetProperty(velocity, "x", num3);
 				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1]
 				{
-					new UnityRuntimeServices.MemberValueTypeChange(component, "velocity", property3),
+					new UnityRuntimeServices.MemberValueTypeChange(body, "velocity", velocity),
 				});
 			}
 		}

@@ -27,15 +27,15 @@ public class spawnscript : MonoBehaviour
 
 	public virtual void addEnemy()
 	{
-		object component = GetComponent("Renderer");
-		object obj = RuntimeServices.InvokeBinaryOperator("op_Subtraction", transform.position.x, RuntimeServices.InvokeBinaryOperator("op_Division", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(component, "bounds"), "size"), "x"), 2));
-		object obj2 = RuntimeServices.InvokeBinaryOperator("op_Addition", transform.position.x, RuntimeServices.InvokeBinaryOperator("op_Division", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(component, "bounds"), "size"), "x"), 2));
+		object renderer = GetComponent("Renderer");
+		object minX = RuntimeServices.InvokeBinaryOperator("op_Subtraction", transform.position.x, RuntimeServices.InvokeBinaryOperator("op_Division", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(renderer, "bounds"), "size"), "x"), 2));
+		object maxX = RuntimeServices.InvokeBinaryOperator("op_Addition", transform.position.x, RuntimeServices.InvokeBinaryOperator("op_Division", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(renderer, "bounds"), "size"), "x"), 2));
 		float x = RuntimeServices.UnboxSingle(UnityRuntimeServices.Invoke(typeof(UnityEngine.Random), "Range", new object[2]
 		{
-			obj,
-			obj2,
+			minX,
+			maxX,
 		}, typeof(MonoBehaviour)));
-		Vector2 val = new Vector2(x, transform.position.y);
-		UnityEngine.Object.Instantiate((UnityEngine.Object)enemy, val, Quaternion.identity);
+		Vector2 position = new Vector2(x, transform.position.y);
+		UnityEngine.Object.Instantiate((UnityEngine.Object)enemy, position, Quaternion.identity);
 	}
 }
