@@ -21,9 +21,8 @@ public class ProjectileMover : MonoBehaviour
 	public virtual void Start()
 	{
 		object body = GetComponent("Rigidbody2D");
-		int num = speed;
 		object velocity = UnityRuntimeServices.GetProperty(body, "velocity");
-		RuntimeServices.SetProperty(velocity, "x", num);
+		RuntimeServices.SetProperty(velocity, "x", speed);
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1]
 		{
 			new UnityRuntimeServices.MemberValueTypeChange(body, "velocity", velocity),
@@ -32,6 +31,6 @@ public class ProjectileMover : MonoBehaviour
 
 	public virtual void OnBecameInvisible()
 	{
-		UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+		UnityEngine.Object.Destroy(base.gameObject);
 	}
 }

@@ -28,7 +28,7 @@ public class characterscript : MonoBehaviour
 	public virtual void incScore()
 	{
 		score++;
-		tScore.text = RuntimeServices.op_Addition("SCORE: ", (object)score);
+		tScore.text = RuntimeServices.op_Addition("SCORE: ", score);
 	}
 
 	public virtual void Start()
@@ -39,7 +39,7 @@ public class characterscript : MonoBehaviour
 	public virtual void Update()
 	{
 		object body = GetComponent("Rigidbody2D");
-		float axisSpeed = Input.GetAxis("Horizontal") * (float)speed;
+		float axisSpeed = Input.GetAxis("Horizontal") * speed;
 		object axisVelocity = UnityRuntimeServices.GetProperty(body, "velocity");
 		RuntimeServices.SetProperty(axisVelocity, "x", axisSpeed);
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1]
@@ -48,13 +48,12 @@ public class characterscript : MonoBehaviour
 		});
 		if (Input.GetButtonDown("Fire1"))
 		{
-			UnityEngine.Object.Instantiate((UnityEngine.Object)bullet, transform.position, Quaternion.identity);
+			UnityEngine.Object.Instantiate(bullet, transform.position, Quaternion.identity);
 		}
 		if (Input.GetKey("right"))
 		{
-			int num2 = 10;
 			object velocity = UnityRuntimeServices.GetProperty(body, "velocity");
-			RuntimeServices.SetProperty(velocity, "x", num2);
+			RuntimeServices.SetProperty(velocity, "x", 10);
 			UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1]
 			{
 				new UnityRuntimeServices.MemberValueTypeChange(body, "velocity", velocity),
@@ -64,9 +63,8 @@ public class characterscript : MonoBehaviour
 		{
 			if (Input.GetKey("left"))
 			{
-				int num3 = -10;
 				object velocity = UnityRuntimeServices.GetProperty(body, "velocity");
-				RuntimeServices.SetProperty(velocity, "x", num3);
+				RuntimeServices.SetProperty(velocity, "x", -10);
 				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1]
 				{
 					new UnityRuntimeServices.MemberValueTypeChange(body, "velocity", velocity),
@@ -74,9 +72,8 @@ public class characterscript : MonoBehaviour
 			}
 			else
 			{
-				int num4 = 0;
 				object velocity = UnityRuntimeServices.GetProperty(body, "velocity");
-				RuntimeServices.SetProperty(velocity, "x", num4);
+				RuntimeServices.SetProperty(velocity, "x", 0);
 				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1]
 				{
 					new UnityRuntimeServices.MemberValueTypeChange(body, "velocity", velocity),
@@ -85,7 +82,7 @@ public class characterscript : MonoBehaviour
 		}
 		if (Input.GetKeyDown("space"))
 		{
-			UnityEngine.Object.Instantiate((UnityEngine.Object)bullet, transform.position, Quaternion.identity);
+			UnityEngine.Object.Instantiate(bullet, transform.position, Quaternion.identity);
 		}
 	}
 }

@@ -21,9 +21,8 @@ public class enemyscript : MonoBehaviour
 	public virtual void Start()
 	{
 		object body = GetComponent("Rigidbody2D");
-		int num = speed;
 		object velocity = UnityRuntimeServices.GetProperty(body, "velocity");
-		RuntimeServices.SetProperty(velocity, "x", num);
+		RuntimeServices.SetProperty(velocity, "x", speed);
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1]
 		{
 			new UnityRuntimeServices.MemberValueTypeChange(body, "velocity", velocity),
@@ -32,7 +31,7 @@ public class enemyscript : MonoBehaviour
 
 	public virtual void OnBecameInvisible()
 	{
-		UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+		UnityEngine.Object.Destroy(base.gameObject);
 	}
 
 	public virtual void OnTriggerEnter2D(object other)
@@ -40,7 +39,7 @@ public class enemyscript : MonoBehaviour
 		object otherName = UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(other, "gameObject"), "name");
 		if (RuntimeServices.EqualityOperator(otherName, "dagger(Clone)"))
 		{
-			UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+			UnityEngine.Object.Destroy(base.gameObject);
 			object otherObject = UnityRuntimeServices.GetProperty(other, "gameObject");
 			if (!(otherObject is UnityEngine.Object))
 			{

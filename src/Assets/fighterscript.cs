@@ -15,9 +15,8 @@ public class fighterscript : MonoBehaviour
 		object body = GetComponent("Rigidbody2D");
 		if (Input.GetKey("right"))
 		{
-			int num = 10;
 			object velocity = UnityRuntimeServices.GetProperty(body, "velocity");
-			RuntimeServices.SetProperty(velocity, "x", num);
+			RuntimeServices.SetProperty(velocity, "x", 10);
 			UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1]
 			{
 				new UnityRuntimeServices.MemberValueTypeChange(body, "velocity", velocity),
@@ -27,9 +26,8 @@ public class fighterscript : MonoBehaviour
 		{
 			if (Input.GetKey("left"))
 			{
-				int num2 = -10;
 				object velocity = UnityRuntimeServices.GetProperty(body, "velocity");
-				RuntimeServices.SetProperty(velocity, "x", num2);
+				RuntimeServices.SetProperty(velocity, "x", -10);
 				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1]
 				{
 					new UnityRuntimeServices.MemberValueTypeChange(body, "velocity", velocity),
@@ -37,9 +35,8 @@ public class fighterscript : MonoBehaviour
 			}
 			else
 			{
-				int num3 = 0;
 				object velocity = UnityRuntimeServices.GetProperty(body, "velocity");
-				RuntimeServices.SetProperty(velocity, "x", num3);
+				RuntimeServices.SetProperty(velocity, "x", 0);
 				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1]
 				{
 					new UnityRuntimeServices.MemberValueTypeChange(body, "velocity", velocity),

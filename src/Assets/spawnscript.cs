@@ -36,6 +36,6 @@ public class spawnscript : MonoBehaviour
 			maxX,
 		}, typeof(MonoBehaviour)));
 		Vector2 position = new Vector2(x, transform.position.y);
-		UnityEngine.Object.Instantiate((UnityEngine.Object)enemy, position, Quaternion.identity);
+		UnityEngine.Object.Instantiate(enemy, position, Quaternion.identity);
 	}
 }
